@@ -1,7 +1,7 @@
 namespace MonthValDistro
 {
     /// <summary>
-    /// Name() turns the double underscore into two spaces, e.g. "President  s Day".
+    /// Name() turns the double underscore into an apostrophe, e.g. "President's Day".
     /// </summary>
     public enum Holiday 
     {

@@ -24,7 +24,7 @@ namespace MonthValDistro
 		public static string Name(this Holiday Holiday) => Holiday switch
 		{
 			Holiday.None => "None",
-			_ => Holiday.ToString().Replace("_"," ")
+			_ => Holiday.ToString().Replace("__", "'").Replace("_"," ")
 		};
 		public static void Log_Month(DateTime DT)
 		{
@@ -66,7 +66,7 @@ namespace MonthValDistro
 				// DT's year.
 				Logged_Dates[new(Math.Max(D.Year , D2.Year) , 1 , 20)] = Holiday.MLK_day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 2, 14)] = Holiday.President__s_Day;
-				Logged_Dates[new(Math.Max(D.Year, D2.Year), 4, 1)] = Holiday.Independence_Day;
+				Logged_Dates[new(Math.Max(D.Year, D2.Year), 7, 4)] = Holiday.Independence_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 11, 11)] = Holiday.Veteran__s_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 12 , 25)] = Holiday.Christmas;
 

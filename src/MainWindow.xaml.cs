@@ -16,6 +16,19 @@ namespace MonthValDistro
         public static MainWindow Main { get; private set; }
         public static Data_Distro Data_Display { get; private set; }
         public static Slot_Month Month_Display { get; private set; }
+        public double[][] Also_LOL;
+        public int N0Count0;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            Main = this;
+            Data_Display = Week_Distro;
+            Month_Display = Month_Slot;
+            Update();
+            Distribute();
+        }
+        void Distribute_Click(object sender, RoutedEventArgs e) { Update(); Distribute(); }
 
         /// <summary>
         /// Rebuilds the ratio table for the displayed month and reloads the tiles.
@@ -57,7 +70,7 @@ namespace MonthValDistro
 
             var Ma = lols.GetData2(Math.Round(Diff).ToInt32()).ToList();
 
-            Identity = Ma.Get_Identity();
+            Month_Display.Identity = Ma.Get_Identity();
             N0Count0 = Ma.CountN0();
 
 

@@ -156,5 +156,9 @@ namespace MonthValDistro
         /// </summary>
         public static List<double> DivideBy(this List<double> Ma, double Num) => Ma.Select(X => X / Num).ToList();
         public static List<List<double>> DivideBy(this List<List<double>> Ma, double Num) => Ma.Select(X => X.DivideBy(Num)).ToList();
+        /// <summary>
+        /// Offset empty rows, then Count rows taken in turn from Ma, beginning at row Start.
+        /// </summary>
+        public static List<List<double>> RepeatUntil(this List<List<double>> Ma, int Start, int Count, int Offset) => Enumerable.Range(0, Offset).Select(X => new List<double>()).Concat(Enumerable.Range(Start, Count).Select(X => Ma[X % Ma.Count])).ToList();
     }
 }

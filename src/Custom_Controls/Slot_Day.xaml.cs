@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -18,5 +19,31 @@ namespace MonthValDistro.Custom_Controls
         public Brush BG_Text { get; set; }
         public Brush BG_Block { get; set; }
         public HorizontalAlignment HA_Text_2 { get; set; }
+        public DateTime Date { get; set; }
+
+        public Slot_Day()
+        {
+            InitializeComponent();
+            FG_Text_1 = FG_Text_2 = Brushes.Black;
+            BG_Text = BG_Block = Brushes.White;
+            HA_Text_2 = HorizontalAlignment.Right;
+        }
+        /// <summary>
+        /// Shows Dat's day number, holiday and season.
+        /// </summary>
+        public void Update(DateTime Dat)
+        {
+            Date = Dat;
+            var Day = HolidayHandler.Check(Dat);
+            Text_1 = Dat.Day.ToString();
+            Text_2 = Day.Name();
+            Show_Tab = Day != Holiday.None;
+            BG_Block = Dat.Get_Season_Brush();
+            Refresh();
+        }
+        /// <summary>
+        /// The properties are plain, so the bindings read them again through a new DataContext.
+        /// </summary>
+        public void Refresh() { DataContext = null; DataContext = this; }
     }
 }
