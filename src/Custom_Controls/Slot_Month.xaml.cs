@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
@@ -25,7 +26,7 @@ namespace MonthValDistro.Custom_Controls
             InitializeComponent();
             Day_Header = Enumerable.Range(0, 7).ToDictionary(X => X, X => ((DayOfWeek)X).ToString());
             Day_Slots = Enumerable.Range(0, 42).Select(X => new Slot_Day()).ToList();
-            foreach (var X in Day_Header.Values) { Header_Row.Children.Add(new TextBlock { Text = X, HorizontalAlignment = System.Windows.HorizontalAlignment.Center }); }
+            foreach (var X in Day_Header.Values) { Header_Row.Children.Add(new TextBlock { Text = X, HorizontalAlignment = HorizontalAlignment.Center }); }
             foreach (var X in Day_Slots) { Day_Grid.Children.Add(X); }
         }
         /// <summary>
