@@ -30,24 +30,25 @@ namespace MonthValDistro
 		{
 			var D = DT.First();
 			var D2 = DT.Last();
+			var Jan = D.AddMonths(1 - D.Month);
 
-			// DayOfWeek subtraction gives an offset from -6 to 6, so adding 7 always lands in a
-			// later week.
-			Log_Date(D.AddDays((DayOfWeek.Monday - D.DayOfWeek) + 7), Holiday.New_Years_Day);
-			Log_Date(D.Last().AddDays((DayOfWeek.Saturday - D.Last().DayOfWeek)), Holiday.New_Years_Day);
+			// January 1 of DT's year, and of the next, whose first days December's last tiles show.
+			Log_Date(Jan, Holiday.New_Years_Day);
+			Log_Date(Jan.AddYears(1), Holiday.New_Years_Day);
 
-			var MLK = D2.First().AddDays((DayOfWeek.Monday - D2.First().DayOfWeek) + 14);
+			// (7 + Day - X.DayOfWeek) % 7 is the days from X to the next Day, 0 when X is that day.
+			var MLK = Jan.AddDays((7 + DayOfWeek.Monday - Jan.DayOfWeek) % 7 + 14);
 			Logged_Dates[MLK] = Holiday.MLK_day;
-			Logged_Dates[D2.First().AddDays((D2.First().DayOfWeek - MLK.DayOfWeek) + 7)] = Holiday.MLK_day;
-			Logged_Dates[D2.Last().AddDays((D2.Last().DayOfWeek - MLK.DayOfWeek))] = Holiday.MLK_day;
+			Logged_Dates[Jan.AddDays((7 + MLK.DayOfWeek - Jan.DayOfWeek) % 7 + 14)] = Holiday.MLK_day;
+			Logged_Dates[Jan.AddDays(20 - (7 + Jan.AddDays(20).DayOfWeek - MLK.DayOfWeek) % 7)] = Holiday.MLK_day;
 
-			var Presidents = D2.AddDays(((3 + 7 + DayOfWeek.Monday) - D2.First().DayOfWeek)); //Feb
-			var Memorial = D2.AddMonths(3).AddDays(((8 + 2 * 7 - 1 + DayOfWeek.Monday) - D2.AddMonths(3).Last().DayOfWeek)); // May
+			var Presidents = Jan.AddMonths(1).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(1).DayOfWeek) % 7 + 14); //Feb
+			var Memorial = Jan.AddMonths(5).AddDays(-1 - (7 + Jan.AddMonths(4).Last().DayOfWeek - DayOfWeek.Monday) % 7); // May
 
-			var Labor_Day = D.AddMonths(4).AddDays(((8 + DayOfWeek.Monday) - D.AddMonths(4).DayOfWeek)); //Sep
-			var Columbus = D.AddMonths(5).AddDays(((9 + 2 * 7 - 1 + DayOfWeek.Monday) - D.AddMonths(5).DayOfWeek)); // Oct
-			var Presidents_Day = D.AddMonths(1).AddDays(((3 + 7 + DayOfWeek.Monday) - D.AddMonths(1).DayOfWeek));//Feb
-			var Memorial_Day = D2.AddDays(((DayOfWeek.Monday - D2.First().DayOfWeek))); //May
+			var Labor_Day = Jan.AddMonths(8).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(8).DayOfWeek) % 7); //Sep
+			var Columbus = Jan.AddMonths(9).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(9).DayOfWeek) % 7 + 7); // Oct
+			var Presidents_Day = Jan.AddMonths(1).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(1).DayOfWeek) % 7 + 14);//Feb
+			var Memorial_Day = Jan.AddMonths(4).AddDays(24 + (7 + DayOfWeek.Monday - Jan.AddMonths(4).AddDays(24).DayOfWeek) % 7); //May
 
 			// The fixed-date and named-weekday holidays are logged only when DT falls in the
 			// current real month.
@@ -64,18 +65,16 @@ namespace MonthValDistro
 
 				// The year is the later of D and D2. Both come from the same month, so this is
 				// DT's year.
-				Logged_Dates[new(Math.Max(D.Year , D2.Year) , 1 , 20)] = Holiday.MLK_day;
-				Logged_Dates[new(Math.Max(D.Year, D2.Year), 2, 14)] = Holiday.President__s_Day;
+				Logged_Dates[MLK] = Holiday.MLK_day;
+				Logged_Dates[Presidents_Day] = Holiday.President__s_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 7, 4)] = Holiday.Independence_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 11, 11)] = Holiday.Veteran__s_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 12 , 25)] = Holiday.Christmas;
 
 
 				//Thanks giving IE
-				bool Weird = (D.Year == 2015 && D.Month == 11);
-				// Counts back from the month's last day, using the distance to Saturday plus 5
-				// days.
-				Logged_Dates[(Weird ? D2.Last().Last() : D.Last()).AddDays(-5 - ((DayOfWeek.Saturday - (Weird ? D.Last().Last() : D.Last()).DayOfWeek)))] = Holiday.Thanksgiving_Day;
+				// The fourth Thursday of November: its first Thursday, then 21 days on.
+				Logged_Dates[Jan.AddMonths(10).AddDays((7 + DayOfWeek.Thursday - Jan.AddMonths(10).DayOfWeek) % 7 + 21)] = Holiday.Thanksgiving_Day;
 				//Black Friday
 				Logged_Dates[Logged_Dates.Last(x => x.Value == Holiday.Thanksgiving_Day).Key.AddDays(1)] = Holiday.Black_Friday;
 			}

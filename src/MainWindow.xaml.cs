@@ -58,7 +58,8 @@ namespace MonthValDistro
             Func<double> MAX_MO = () => Math.Max(Min_p , Math.Min(Max_p , ((Min_Inc * (Major_Tab.WValue + ((MI_Dist) ? 1 : 0)) + MaxVal) * 100))) / 100;
             // With MAX_MO at 0.1, this gives 100/10 = 10. A zero MAX_MO divides by zero.
             Func<double> MAX_WE = () => ((MA_Dist) ? 0 : 100 / (MAX_MO() * 100));
-            Func<double> MAX_DAY = () => ((MI_Dist) ? 0 : 100 / (MAX_WE() * MAX_MO() * 100));
+            // MAX_WE is 0 when the major max state is on, so MAX_DAY is 0 then too.
+            Func<double> MAX_DAY = () => ((MI_Dist || MA_Dist) ? 0 : 100 / (MAX_WE() * MAX_MO() * 100));
 
             Also_LOL = new double[][] { new double[] {  ((1 - MAX_MO())) + MAX_WE() * MAX_DAY() } ,
                                         new double[] {  MAX_MO() * ((1 - (Maj_Inc * ((MinorSize.WValue + Scalar))))) + ((MA_Dist) ? 0 : (MAX_WE()) * (1 - MinorSize.WValue * Scalar) * MAX_DAY()) } ,
