@@ -36,19 +36,18 @@ namespace MonthValDistro
 			Log_Date(Jan, Holiday.New_Years_Day);
 			Log_Date(Jan.AddYears(1), Holiday.New_Years_Day);
 
-			// (7 + Day - X.DayOfWeek) % 7 is the days from X to the next Day, 0 when X is that day.
-			var MLK = Jan.AddDays((7 + DayOfWeek.Monday - Jan.DayOfWeek) % 7 + 14);
+			// The nth Monday is the first Monday on or after day 7 * (n - 1) + 1 of its month; May's
+			// last Monday is the first on or after the 25th.
+			var MLK = Jan.AddDays(14).On_Or_After(DayOfWeek.Monday);
 			Logged_Dates[MLK] = Holiday.MLK_day;
-			Logged_Dates[Jan.AddDays((7 + MLK.DayOfWeek - Jan.DayOfWeek) % 7 + 14)] = Holiday.MLK_day;
-			Logged_Dates[Jan.AddDays(20 - (7 + Jan.AddDays(20).DayOfWeek - MLK.DayOfWeek) % 7)] = Holiday.MLK_day;
 
-			var Presidents = Jan.AddMonths(1).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(1).DayOfWeek) % 7 + 14); //Feb
-			var Memorial = Jan.AddMonths(5).AddDays(-1 - (7 + Jan.AddMonths(4).Last().DayOfWeek - DayOfWeek.Monday) % 7); // May
+			var Presidents = Jan.AddMonths(1).AddDays(14).On_Or_After(DayOfWeek.Monday); //Feb
+			var Memorial = Jan.AddMonths(4).AddDays(24).On_Or_After(DayOfWeek.Monday); // May
 
-			var Labor_Day = Jan.AddMonths(8).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(8).DayOfWeek) % 7); //Sep
-			var Columbus = Jan.AddMonths(9).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(9).DayOfWeek) % 7 + 7); // Oct
-			var Presidents_Day = Jan.AddMonths(1).AddDays((7 + DayOfWeek.Monday - Jan.AddMonths(1).DayOfWeek) % 7 + 14);//Feb
-			var Memorial_Day = Jan.AddMonths(4).AddDays(24 + (7 + DayOfWeek.Monday - Jan.AddMonths(4).AddDays(24).DayOfWeek) % 7); //May
+			var Labor_Day = Jan.AddMonths(8).On_Or_After(DayOfWeek.Monday); //Sep
+			var Columbus = Jan.AddMonths(9).AddDays(7).On_Or_After(DayOfWeek.Monday); // Oct
+			var Presidents_Day = Jan.AddMonths(1).AddDays(14).On_Or_After(DayOfWeek.Monday);//Feb
+			var Memorial_Day = Jan.AddMonths(4).AddDays(24).On_Or_After(DayOfWeek.Monday); //May
 
 			// The fixed-date and named-weekday holidays are logged only when DT falls in the
 			// current real month.
@@ -65,16 +64,14 @@ namespace MonthValDistro
 
 				// The year is the later of D and D2. Both come from the same month, so this is
 				// DT's year.
-				Logged_Dates[MLK] = Holiday.MLK_day;
-				Logged_Dates[Presidents_Day] = Holiday.President__s_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 7, 4)] = Holiday.Independence_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 11, 11)] = Holiday.Veteran__s_Day;
 				Logged_Dates[new(Math.Max(D.Year, D2.Year), 12 , 25)] = Holiday.Christmas;
 
 
 				//Thanks giving IE
-				// The fourth Thursday of November: its first Thursday, then 21 days on.
-				Logged_Dates[Jan.AddMonths(10).AddDays((7 + DayOfWeek.Thursday - Jan.AddMonths(10).DayOfWeek) % 7 + 21)] = Holiday.Thanksgiving_Day;
+				// The fourth Thursday of November.
+				Logged_Dates[Jan.AddMonths(10).AddDays(21).On_Or_After(DayOfWeek.Thursday)] = Holiday.Thanksgiving_Day;
 				//Black Friday
 				Logged_Dates[Logged_Dates.Last(x => x.Value == Holiday.Thanksgiving_Day).Key.AddDays(1)] = Holiday.Black_Friday;
 			}

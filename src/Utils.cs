@@ -68,6 +68,10 @@ namespace MonthValDistro
         /// day while comparing below midnight of the following month.
         /// </summary>
         public static DateTime Last (this DateTime DT) => DT.Date.First().AddMonths(1).AddMilliseconds(-1);
+        /// <summary>
+        /// The first Day on or after DT: (7 + Day - DT.DayOfWeek) % 7 days on, 0 when DT is that day.
+        /// </summary>
+        public static DateTime On_Or_After(this DateTime DT, DayOfWeek Day) => DT.AddDays((7 + Day - DT.DayOfWeek) % 7);
 
         /// <summary>
         /// Each part is padded to two digits first so that "3/7/2021" parses as "03/07/2021" under
