@@ -16,8 +16,8 @@ namespace MonthValDistro
         public static MainWindow Main { get; private set; }
         public static Data_Distro Data_Display { get; private set; }
         public static Slot_Month Month_Display { get; private set; }
-        public double[][] Also_LOL;
-        public int N0Count0;
+        public double[][] Ratio_Table;
+        public int N0Count;
 
         public MainWindow()
         {
@@ -51,8 +51,6 @@ namespace MonthValDistro
             var Maj_Inc = 0.03;
             var Scalar = ((MI_Dist) ? 0.00 : 1.00);
 
-            RatioBox lols = Ratio_Box;
-
             // The percentage is clamped to -10..10 and then divided by 100. With Min_Inc at 0 this
             // is 1.25*100 = 125, clamped to 10, giving 0.1.
             Func<double> MAX_MO = () => Math.Max(Min_p , Math.Min(Max_p , ((Min_Inc * (Major_Tab.WValue + ((MI_Dist) ? 1 : 0)) + MaxVal) * 100))) / 100;
@@ -61,7 +59,7 @@ namespace MonthValDistro
             // MAX_WE is 0 when the major max state is on, so MAX_DAY is 0 then too.
             Func<double> MAX_DAY = () => ((MI_Dist || MA_Dist) ? 0 : 100 / (MAX_WE() * MAX_MO() * 100));
 
-            Also_LOL = new double[][] { new double[] {  ((1 - MAX_MO())) + MAX_WE() * MAX_DAY() } ,
+            Ratio_Table = new double[][] { new double[] {  ((1 - MAX_MO())) + MAX_WE() * MAX_DAY() } ,
                                         new double[] {  MAX_MO() * ((1 - (Maj_Inc * ((MinorSize.WValue + Scalar))))) + ((MA_Dist) ? 0 : (MAX_WE()) * (1 - MinorSize.WValue * Scalar) * MAX_DAY()) } ,
                                         new double[] {  (MAX_MO() * Maj_Inc * (MinorSize.WValue + Scalar)) + ((MA_Dist) ? 0 : MAX_WE() * (1 - MAX_DAY())) }  };
 
@@ -69,10 +67,10 @@ namespace MonthValDistro
 
 
 
-            var Ma = lols.GetData2(Math.Round(Diff).ToInt32()).ToList();
+            var Ma = Ratio_Box.GetData2(Math.Round(Diff).ToInt32()).ToList();
 
             Month_Display.Identity = Ma.Get_Identity();
-            N0Count0 = Ma.CountN0();
+            N0Count = Ma.CountN0();
 
 
             Month_Display.Reload();
@@ -81,9 +79,8 @@ namespace MonthValDistro
         {
             Week_Distro.Update(Month_Display.Date);
 
-            var Dur = Month_Display.Date.First();
             // 35 slots are filled, offset by 7 when the month starts on a Sunday.
-            Month_Display.Set_Day_Values(Also_LOL[0].Select(X => new double[] { X }.ToList()).ToList().RepeatUntil(0 , 42 - 7 , Dur.DayOfWeek == DayOfWeek.Sunday ? 7 : 0.ToInt32()));
+            Month_Display.Set_Day_Values(Ratio_Table[0].Select(X => new double[] { X }.ToList()).ToList().RepeatUntil(0 , 42 - 7 , Month_Display.Date.First().DayOfWeek == DayOfWeek.Sunday ? 7 : 0));
             
             // Expects Day_Array to have key 0 after Set_Day_Values.
             Day_Display.Update(Month_Display.Day_Array[0].Date);

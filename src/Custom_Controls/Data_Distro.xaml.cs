@@ -35,8 +35,8 @@ namespace MonthValDistro.Custom_Controls
         {
             var Mask = MainWindow.Month_Display.Identity;
             var Start = (int)Dat.First().DayOfWeek;
-            Major_Matrix = Mask.RMultiplyBy(MainWindow.Main.Also_LOL[1][0]);
-            Minor_Matrix = Mask.RMultiplyBy(MainWindow.Main.Also_LOL[2][0]);
+            Major_Matrix = Mask.RMultiplyBy(MainWindow.Main.Ratio_Table[1][0]);
+            Minor_Matrix = Mask.RMultiplyBy(MainWindow.Main.Ratio_Table[2][0]);
             Fill(Month_Col, Mask.Select((Row, r) => Row.Select((X, c) => (X == 0) ? 0d : r * 7 + c - Start + 1).ToList()));
             Fill(Major_Col, Major_Matrix);
             Fill(Minor_Col, Minor_Matrix);
