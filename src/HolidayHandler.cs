@@ -29,7 +29,6 @@ namespace MonthValDistro
 		public static void Log_Month(DateTime DT)
 		{
 			var D = DT.First();
-			var D2 = DT.Last();
 			var Jan = D.AddMonths(1 - D.Month);
 
 			// January 1 of DT's year, and of the next, whose first days December's last tiles show.
@@ -41,9 +40,6 @@ namespace MonthValDistro
 			var MLK = Jan.AddDays(14).On_Or_After(DayOfWeek.Monday);
 			Logged_Dates[MLK] = Holiday.MLK_day;
 
-			var Presidents = Jan.AddMonths(1).AddDays(14).On_Or_After(DayOfWeek.Monday); //Feb
-			var Memorial = Jan.AddMonths(4).AddDays(24).On_Or_After(DayOfWeek.Monday); // May
-
 			var Labor_Day = Jan.AddMonths(8).On_Or_After(DayOfWeek.Monday); //Sep
 			var Columbus = Jan.AddMonths(9).AddDays(7).On_Or_After(DayOfWeek.Monday); // Oct
 			var Presidents_Day = Jan.AddMonths(1).AddDays(14).On_Or_After(DayOfWeek.Monday);//Feb
@@ -53,24 +49,18 @@ namespace MonthValDistro
 			// current real month.
 			if (D.Date == DateTime.Now.First().Date || D.Date == DateTime.Now.Last().Date)
 			{
-				Logged_Dates[Memorial] = Holiday.Memorial_Day;
-				Logged_Dates[Presidents] = Holiday.President__s_Day;
-
 				Logged_Dates[Presidents_Day] = Holiday.President__s_Day;
 				Logged_Dates[Memorial_Day] = Holiday.Memorial_Day;
 				Logged_Dates[Labor_Day] = Holiday.Labor_Day;
 				Logged_Dates[Columbus] = Holiday.Columbus_Day;
 
 
-				// The year is the later of D and D2. Both come from the same month, so this is
-				// DT's year.
-				Logged_Dates[new(Math.Max(D.Year, D2.Year), 7, 4)] = Holiday.Independence_Day;
-				Logged_Dates[new(Math.Max(D.Year, D2.Year), 11, 11)] = Holiday.Veteran__s_Day;
-				Logged_Dates[new(Math.Max(D.Year, D2.Year), 12 , 25)] = Holiday.Christmas;
+				Logged_Dates[new(D.Year, 7, 4)] = Holiday.Independence_Day;
+				Logged_Dates[new(D.Year, 11, 11)] = Holiday.Veteran__s_Day;
+				Logged_Dates[new(D.Year, 12 , 25)] = Holiday.Christmas;
 
 
-				//Thanks giving IE
-				// The fourth Thursday of November.
+				// Thanksgiving, the fourth Thursday of November.
 				Logged_Dates[Jan.AddMonths(10).AddDays(21).On_Or_After(DayOfWeek.Thursday)] = Holiday.Thanksgiving_Day;
 				//Black Friday
 				Logged_Dates[Logged_Dates.Last(x => x.Value == Holiday.Thanksgiving_Day).Key.AddDays(1)] = Holiday.Black_Friday;
