@@ -34,10 +34,10 @@ namespace MonthValDistro.Custom_Controls
         public void Update(DateTime Dat)
         {
             Date = Dat;
-            var Day = HolidayHandler.Check(Dat);
+            var Holiday = HolidayHandler.Check(Dat);
             Text_1 = Dat.Day.ToString();
-            Text_2 = Day.Name();
-            Show_Tab = Day != Holiday.None;
+            Text_2 = Holiday.Name();
+            Show_Tab = Holiday != Holiday.None;
             BG_Block = Dat.Get_Season_Brush();
             Refresh();
         }
