@@ -89,7 +89,7 @@ namespace MonthValDistro
         /// Only one-character entries gain a leading zero. Empty and longer strings pass through
         /// unchanged.
         /// </summary>
-        public static string[] Clean(this string[] tem) => tem.Select(x => (x.Length == 1) ? $"0{x}" : $"{x}").ToArray();
+        public static string[] Clean(this string[] tem) => tem.Select(x => (x.Length == 1) ? $"0{x}" : x).ToArray();
 
         /// <summary>
         /// Goes through ToString and int.Parse, so a null Obj throws and non-numeric text throws
