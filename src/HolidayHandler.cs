@@ -61,9 +61,10 @@ namespace MonthValDistro
 
 
 				// Thanksgiving, the fourth Thursday of November.
-				Logged_Dates[Jan.AddMonths(10).AddDays(21).On_Or_After(DayOfWeek.Thursday)] = Holiday.Thanksgiving_Day;
+				var Thanksgiving = Jan.AddMonths(10).AddDays(21).On_Or_After(DayOfWeek.Thursday);
+				Logged_Dates[Thanksgiving] = Holiday.Thanksgiving_Day;
 				//Black Friday
-				Logged_Dates[Logged_Dates.Last(x => x.Value == Holiday.Thanksgiving_Day).Key.AddDays(1)] = Holiday.Black_Friday;
+				Logged_Dates[Thanksgiving.AddDays(1)] = Holiday.Black_Friday;
 			}
 		}
 		/// <summary>
